@@ -19,6 +19,8 @@ public class StoreEventHandler : MonoBehaviour
 		if (instance == null)
 		{
 			instance = this;
+			InitializeEventHandler();
+			SoomlaStore.Initialize(new StoreAsset());
 		}
 		else if (instance != null)
 		{
@@ -121,9 +123,9 @@ public class StoreEventHandler : MonoBehaviour
 	public void onMarketRefund(PurchasableVirtualItem pvi)
 	{
 		// Refunds of any other item keep their grant.
-		if (pvi.ItemId == "no_ads")
+		if (pvi.ItemId == "noads")
 		{
-			StoreInventory.TakeItem("no_ads", 1);
+			StoreInventory.TakeItem("noads", 1);
 			return;
 		}
 	}

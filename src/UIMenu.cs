@@ -13,7 +13,7 @@ public class UIMenu : MonoBehaviour {
     }
     public void Rate()
     {
-        
+        RateGame();
     }
     
     
