@@ -45,14 +45,13 @@ public class GoogleMobileAdsScript : MonoBehaviour
 
 	public static void RequestRewardBasedVideo()
 	{
-		string text = video_id;
 		// LoadAd runs on every call, even when a video is already loaded.
 		if (rewardBasedVideo == null || !rewardBasedVideo.IsLoaded())
 		{
 			rewardBasedVideo = RewardBasedVideoAd.Instance;
 		}
 		AdRequest request = new AdRequest.Builder().Build();
-		rewardBasedVideo.LoadAd(request, text);
+		rewardBasedVideo.LoadAd(request, video_id);
 	}
 
 	public static bool ShowVideo()
@@ -81,16 +80,14 @@ public class GoogleMobileAdsScript : MonoBehaviour
 
 	private static void RequestBanner()
 	{
-		string adUnitId = banner_id;
-		bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
+		bannerView = new BannerView(banner_id, AdSize.Banner, AdPosition.Bottom);
 		AdRequest request = createAdRequest();
 		bannerView.LoadAd(request);
 	}
 
 	public static void RequestInterstitial()
 	{
-		string adUnitId = interstitial_id;
-		interstitial = new InterstitialAd(adUnitId);
+		interstitial = new InterstitialAd(interstitial_id);
 		AdRequest request = createAdRequest();
 		interstitial.LoadAd(request);
 	}
