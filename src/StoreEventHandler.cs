@@ -78,13 +78,13 @@ public class StoreEventHandler : MonoBehaviour
 		{
 			// Only GameManager receives the new count; it is not written to the "Key" pref here.
 			keyUnlock ++;
-			PersistentSingleton<GameManager>.Instance.SetKeyItem(keyUnlock);
+			GameManager.Instance.SetKeyItem(keyUnlock);
 		} else if (pvi.ItemId == "live5x")
 		{
-			PersistentSingleton<GameManager>.Instance.AddLifes(5);
+			GameManager.Instance.AddLifes(5);
 			// With a player in the scene, the buy-lives panel is hidden and the level reloads to
 			// use the new lives.
-			if (PersistentSingleton<GameManager>.Instance.Player != null)
+			if (GameManager.Instance.Player != null)
 			{
 				UIManager.Instance.SetActiveUIBuy5Lifes(false);
 				Application.LoadLevel(Application.loadedLevel);
@@ -100,7 +100,7 @@ public class StoreEventHandler : MonoBehaviour
 			PlayerPrefs.SetInt("NumberUnlock", numberUnlock);
 		} else if (pvi.ItemId == "live10x")
 		{
-			PersistentSingleton<GameManager>.Instance.AddLifes(10);
+			GameManager.Instance.AddLifes(10);
 		} else if (pvi.ItemId == "icecream")
 		{
 			PlayerPrefs.SetInt("StatusPlayer", 4);
@@ -111,7 +111,7 @@ public class StoreEventHandler : MonoBehaviour
 			PlayerPrefs.SetInt("NumberUnlock", numberUnlock);
 		}else if (pvi.ItemId == "live20x")
 		{
-			PersistentSingleton<GameManager>.Instance.AddLifes(20);
+			GameManager.Instance.AddLifes(20);
 		} else if (pvi.ItemId == "chili")
 		{
 			PlayerPrefs.SetInt("StatusPlayer", 2);

@@ -62,10 +62,10 @@ public class StoreTests : SceneTest, IDisposable
 	public void FiveLivesWithAPlayerHideTheirPanelAndReloadTheLevel()
 	{
 		UIManager.Instance.UIBuy5Lifes.SetActive(true);
-		PersistentSingleton<GameManager>.Instance.Player = new GameObject("Player");
+		GameManager.Instance.Player = new GameObject("Player");
 		Billing.Pays = true;
 		ShopManager.instance.BuyButtonClick(2);
-		PersistentSingleton<GameManager>.Instance.Player = null;
+		GameManager.Instance.Player = null;
 		Assert.Equal(new[] { "buy 5 lives panel shown", "buy 5 lives panel hidden", "level 0 loaded" }, Printed);
 	}
 
